@@ -41,6 +41,14 @@ namespace ERPToolsXp
             /** 加解锁 的Key*/
             config.client_secret_id = "YOUR_CLIENT_SECRET";
 
+            /** 设置 ERPTOOLS_HOST 时所有服务都指向它 */
+            string host = System.Environment.GetEnvironmentVariable("ERPTOOLS_HOST");
+            if (!string.IsNullOrEmpty(host))
+            {
+                config.updateHost = host + "/erp_xp_app/update.json";
+                config.erpToolsHost = config.polarisHost = config.leagueHost = config.pontusHost = config.imHost = host;
+            }
+
             config.ENV = ev;
         }
     }
