@@ -24,6 +24,11 @@ namespace CCWin.SkinControl
 {
     public class SkinProgressBar : ProgressBar
     {
+        public SkinProgressBar()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         public Image Back { get; set; }
         public Image BarBack { get; set; }
         public SkinClass.RoundStyle BarRadiusStyle { get; set; }

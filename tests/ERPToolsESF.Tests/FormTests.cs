@@ -1,5 +1,7 @@
 using CefSharp.WinForms;
+using ERPToolsXp;
 using ERPToolsXp.ErpForm;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -20,10 +22,43 @@ namespace ERPToolsESF.Tests
                 Assert.Equal("http://127.0.0.1:1/?token=a", form.brower.Address);
                 Assert.Contains("'cp-session-records-box')[0].style.height = '" + (form.Height - 400) + "px'", form.brower.Scripts.Single());
 
+                form.WindowState = FormWindowState.Normal;
+                form.Height = 900;
+                Assert.True(form.brower.KeyboardHandler.OnKeyEvent(form.brower, Keys.F5));
+                Assert.Contains("'500px'", form.brower.Scripts.Single());
+                List<string> menu = new List<string> { "Reload" };
+                form.brower.MenuHandler.OnBeforeContextMenu(form.brower, menu);
+                Assert.Empty(menu);
+
                 form.reloadUrl("http://127.0.0.1:1/?token=b");
                 ChromiumWebBrowser shown = form.Controls[0].Controls.Cast<ChromiumWebBrowser>().Single();
                 Assert.Equal("http://127.0.0.1:1/?token=b", shown.Address);
                 Assert.Same(form.brower, shown);
+            }
+        }
+
+        [Fact]
+        public void WebFormSignsInThenOpensAndReloadsMessages()
+        {
+            Stub.Init();
+            using (WebForm form = new WebForm())
+            {
+                form.Show();
+                Control.ControlCollection strip = form.Controls[1].Controls;
+                strip["textBoxMobile"].Text = "13800000002";
+                ((Button)strip["buttonSendCode"]).PerformClick();
+                strip["textBoxCode"].Text = VendorServer.Program.Codes["13800000002"];
+                ((Button)strip["buttonLogin"]).PerformClick();
+                Assert.Equal("ERP工具 - 客户13800000002", form.Text);
+
+                ((Button)strip["buttonIM"]).PerformClick();
+                IMForm messages = Application.OpenForms.OfType<IMForm>().Single();
+                Assert.Matches("^" + ServerConfig.config.imHost + @"/\?token=\w{32}$", messages.brower.Address);
+                string first = messages.brower.Address;
+                ((Button)strip["buttonIM"]).PerformClick();
+                Assert.Same(messages, Application.OpenForms.OfType<IMForm>().Single());
+                Assert.NotEqual(first, messages.brower.Address);
+                messages.Close();
             }
         }
     }
