@@ -85,10 +85,15 @@ namespace ERPToolsXp
             {
                 result = ApiConfig<Object>.authorizeSession(new Dictionary<string, Object>(), result.cookie);
             }
-            CResult<Dictionary<string, Object>> customer = result.success ? ApiConfig<Dictionary<string, Object>>.getCustomerInfo(result.cookie) : null;
-            if (customer == null || !customer.success)
+            if (!result.success)
             {
-                MessageBox.Show(customer == null ? result.errorMsg : customer.errorMsg);
+                MessageBox.Show(result.errorMsg);
+                return;
+            }
+            CResult<Dictionary<string, Object>> customer = ApiConfig<Dictionary<string, Object>>.getCustomerInfo(result.cookie);
+            if (!customer.success)
+            {
+                MessageBox.Show(customer.errorMsg);
                 return;
             }
             cookie = result.cookie;
