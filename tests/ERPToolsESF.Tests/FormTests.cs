@@ -30,7 +30,9 @@ namespace ERPToolsESF.Tests
                 form.brower.MenuHandler.OnBeforeContextMenu(form.brower, menu);
                 Assert.Empty(menu);
 
+                ChromiumWebBrowser old = form.brower;
                 form.reloadUrl("http://127.0.0.1:1/?token=b");
+                Assert.True(old.IsDisposed);
                 ChromiumWebBrowser shown = form.Controls[0].Controls.Cast<ChromiumWebBrowser>().Single();
                 Assert.Equal("http://127.0.0.1:1/?token=b", shown.Address);
                 Assert.Same(form.brower, shown);

@@ -58,6 +58,7 @@ namespace ERPToolsXp.ErpForm
         {
             this.url = url;
             panel1.Controls.Clear();
+            brower?.Dispose();
             // 加载 
             loadIMToken();
 
