@@ -70,8 +70,8 @@ namespace ErpUpdate
         private void client_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
             this.skinProgressBar1.Minimum = 0;
-            this.skinProgressBar1.Maximum =(int)e.TotalBytesToReceive;
-            this.skinProgressBar1.Value = (int)e.BytesReceived;
+            this.skinProgressBar1.Maximum = 100;
+            this.skinProgressBar1.Value = e.ProgressPercentage;
 
             Console.WriteLine("下载进度：" + e.ProgressPercentage);
 
