@@ -75,7 +75,7 @@ namespace ERPToolsESF
             {
                 if (process.Id != currentProcess.Id)
 
-                    if (Assembly.GetExecutingAssembly().Location.Replace("/", "//") == currentProcess.MainModule.FileName)
+                    if (Assembly.GetExecutingAssembly().Location.Replace("/", "//") == process.MainModule.FileName)
 
                     {
 

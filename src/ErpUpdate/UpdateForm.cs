@@ -33,6 +33,7 @@ namespace ErpUpdate
 
         private void client_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
+            ((WebClient)sender).Dispose();
             if (e.Error != null || e.Cancelled)
             {
                 MessageBox.Show("下载失败");
@@ -79,7 +80,7 @@ namespace ErpUpdate
 
         private void UpdateForm_Load(object sender, EventArgs e)
         {
-            if (update == null || update["downloadUrl"] == null || update["downloadUrl"] == "")
+            if (update == null || !update.ContainsKey("downloadUrl") || update["downloadUrl"] == null || update["downloadUrl"] == "")
             {
                 this.Close();
                 return;
