@@ -20,7 +20,7 @@ namespace ERPToolsXp
         /// <summary>
         /// 加载浏览器
         /// </summary>
-        public ChromiumWebBrowser brower;
+        public ChromiumWebBrowser browser;
 
         /// <summary>
         /// 登录后的 cookie
@@ -36,10 +36,10 @@ namespace ERPToolsXp
 
         private void WebForm_Load(object sender, EventArgs e)
         {
-            brower = new ChromiumWebBrowser(ServerConfig.config.erpToolsHost) { Dock = DockStyle.Fill };
-            brower.MenuHandler = new MenuHandler();
-            brower.KeyboardHandler = new CEFKeyBoardHander();
-            this.panel1.Controls.Add(brower);
+            browser = new ChromiumWebBrowser(ServerConfig.config.erpToolsHost) { Dock = DockStyle.Fill };
+            browser.MenuHandler = new MenuHandler();
+            browser.KeyboardHandler = new CEFKeyBoardHander();
+            this.panel1.Controls.Add(browser);
 
             new Thread(checkUpdate) { IsBackground = true }.Start();
         }

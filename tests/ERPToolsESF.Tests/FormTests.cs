@@ -19,23 +19,23 @@ namespace ERPToolsESF.Tests
             {
                 form.Show();
                 Application.DoEvents();
-                Assert.Equal("http://127.0.0.1:1/?token=a", form.brower.Address);
-                Assert.Contains("'cp-session-records-box')[0].style.height = '" + (form.Height - 400) + "px'", form.brower.Scripts.Single());
+                Assert.Equal("http://127.0.0.1:1/?token=a", form.browser.Address);
+                Assert.Contains("'cp-session-records-box')[0].style.height = '" + (form.Height - 400) + "px'", form.browser.Scripts.Single());
 
                 form.WindowState = FormWindowState.Normal;
                 form.Height = 900;
-                Assert.True(form.brower.KeyboardHandler.OnKeyEvent(form.brower, Keys.F5));
-                Assert.Contains("'500px'", form.brower.Scripts.Single());
+                Assert.True(form.browser.KeyboardHandler.OnKeyEvent(form.browser, Keys.F5));
+                Assert.Contains("'500px'", form.browser.Scripts.Single());
                 List<string> menu = new List<string> { "Reload" };
-                form.brower.MenuHandler.OnBeforeContextMenu(form.brower, menu);
+                form.browser.MenuHandler.OnBeforeContextMenu(form.browser, menu);
                 Assert.Empty(menu);
 
-                ChromiumWebBrowser old = form.brower;
+                ChromiumWebBrowser old = form.browser;
                 form.reloadUrl("http://127.0.0.1:1/?token=b");
                 Assert.True(old.IsDisposed);
                 ChromiumWebBrowser shown = form.Controls[0].Controls.Cast<ChromiumWebBrowser>().Single();
                 Assert.Equal("http://127.0.0.1:1/?token=b", shown.Address);
-                Assert.Same(form.brower, shown);
+                Assert.Same(form.browser, shown);
             }
         }
 
@@ -55,11 +55,11 @@ namespace ERPToolsESF.Tests
 
                 ((Button)strip["buttonIM"]).PerformClick();
                 IMForm messages = Application.OpenForms.OfType<IMForm>().Single();
-                Assert.Matches("^" + ServerConfig.config.imHost + @"/\?token=\w{32}$", messages.brower.Address);
-                string first = messages.brower.Address;
+                Assert.Matches("^" + ServerConfig.config.imHost + @"/\?token=\w{32}$", messages.browser.Address);
+                string first = messages.browser.Address;
                 ((Button)strip["buttonIM"]).PerformClick();
                 Assert.Same(messages, Application.OpenForms.OfType<IMForm>().Single());
-                Assert.NotEqual(first, messages.brower.Address);
+                Assert.NotEqual(first, messages.browser.Address);
                 messages.Close();
             }
         }

@@ -12,7 +12,7 @@ namespace ERPToolsXp.ErpForm
         /// <summary>
         /// 加载浏览器
         /// </summary>
-        public ChromiumWebBrowser brower;
+        public ChromiumWebBrowser browser;
         public IMForm()
         {
             InitializeComponent();
@@ -32,14 +32,14 @@ namespace ERPToolsXp.ErpForm
             if (url != null)
             {
 
-                brower = new ChromiumWebBrowser(url) { Dock = DockStyle.Fill };
-                brower.MenuHandler = new MenuHandler();
-                brower.LoadingStateChanged += OnBrowserLoadingStateChanged;
-                brower.FrameLoadEnd += new EventHandler<CefSharp.FrameLoadEndEventArgs>(FrameEndFunc);
-                brower.KeyboardHandler = new CEFKeyBoardHander();
-                brower.CreateControl();
+                browser = new ChromiumWebBrowser(url) { Dock = DockStyle.Fill };
+                browser.MenuHandler = new MenuHandler();
+                browser.LoadingStateChanged += OnBrowserLoadingStateChanged;
+                browser.FrameLoadEnd += new EventHandler<CefSharp.FrameLoadEndEventArgs>(FrameEndFunc);
+                browser.KeyboardHandler = new CEFKeyBoardHander();
+                browser.CreateControl();
 
-                this.panel1.Controls.Add(brower);
+                this.panel1.Controls.Add(browser);
             }
         }
 
@@ -47,7 +47,7 @@ namespace ERPToolsXp.ErpForm
         {
             int listHeight = this.Height - 230 - 170;
             String script = "document.getElementsByClassName('cp-session-records-box')[0].style.height = '" + listHeight + "px'";
-            brower.ExecuteScriptAsync(script);
+            browser.ExecuteScriptAsync(script);
         }
 
         private void OnBrowserLoadingStateChanged(object sender, CefSharp.LoadingStateChangedEventArgs args)
@@ -58,7 +58,7 @@ namespace ERPToolsXp.ErpForm
         {
             this.url = url;
             panel1.Controls.Clear();
-            brower?.Dispose();
+            browser?.Dispose();
             // 加载 
             loadIMToken();
 
