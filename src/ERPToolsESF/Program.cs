@@ -24,7 +24,7 @@ namespace ERPToolsESF
 
         private static extern bool SetForegroundWindow(IntPtr hWnd);
 
-        private const int WS_SHOWNORMAL = 1;
+        private const int SW_SHOWNORMAL = 1;
 
         /// <summary>
 
@@ -94,7 +94,7 @@ namespace ERPToolsESF
 
         {
 
-            ShowWindowAsync(instance.MainWindowHandle, WS_SHOWNORMAL);
+            ShowWindowAsync(instance.MainWindowHandle, SW_SHOWNORMAL);
 
             SetForegroundWindow(instance.MainWindowHandle);
 
