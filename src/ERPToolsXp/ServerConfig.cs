@@ -5,7 +5,7 @@ namespace ERPToolsXp
 {
     class ServerConfig
     {
-        private const string ev = "pro";
+        private const string env = "pro";
         public static Config config = new Config();
 
         public static bool isLogin = false;
@@ -49,7 +49,7 @@ namespace ERPToolsXp
                 config.erpToolsHost = config.polarisHost = config.leagueHost = config.pontusHost = config.imHost = host;
             }
 
-            config.ENV = ev;
+            config.ENV = env;
         }
     }
 }
